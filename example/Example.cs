@@ -1,5 +1,6 @@
 // Plays the Unity engine's part, no more: builds each scene's objects, sets what the inspector would, runs
-// a frame for each input line and calls the scripts' Start, Update and trigger methods as the engine does.
+// a frame for each input line and calls the scripts' Start, FixedUpdate, Update and trigger methods as
+// the engine does.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -78,6 +79,7 @@ public class Example
     public string Frame(params string[] words)
     {
         Input.held = new HashSet<string>(words);
+        SendAll("FixedUpdate");
         Ball.transform.position = Ball.transform.position + Ball.GetComponent<Rigidbody>().velocity * Time.deltaTime;
         var collider = Ball.GetComponent<SphereCollider>();
         var touched = Objects.Where(o => o.activeSelf && words.Contains(o.name)).ToList();

@@ -11,7 +11,7 @@ public class Player : MonoBehaviour
        // Undoes the slow motion from FrozeCoin when a scene starts.
        Time.timeScale = 1f; 
     }
-    void Update()
+    void FixedUpdate()
     {
         // W pushes along -X and D along +Z; the mapping suits the level layout.
         if (Input.GetKey(KeyCode.W)){

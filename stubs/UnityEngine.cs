@@ -61,7 +61,7 @@ namespace UnityEngine
         public static float deltaTime => 0.02f * timeScale;
     }
 
-    public enum KeyCode { W, A, S, D, Escape }
+    public enum KeyCode { W, A, S, D }
 
     public static class Input
     {

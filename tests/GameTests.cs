@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// One class: the scripts' statics are shared, so the tests run one at a time.
 public class GameTests
 {
     readonly Example game = new Example();
@@ -32,6 +31,7 @@ public class GameTests
         game.LoadScene(1);
         var body = game.Ball.GetComponent<Rigidbody>();
         game.Frame("w", "d");
+        Example.Send(game.Ball, "Update"); // one more frame drawn, no physics step
         Assert.Equal("(-0.06, 0.00, 0.06)", body.velocity.ToString());
         game.Frame("s", "a");
         Assert.Equal("(0.00, 0.00, 0.00)", body.velocity.ToString());
@@ -53,7 +53,7 @@ public class GameTests
     {
         game.LoadScene(0);
         Frames(30, "d");
-        Assert.Equal("(0.00, 5.00, -9.48)", game.Find("Camera").transform.position.ToString());
+        Assert.Equal("(0.00, 5.00, -9.44)", game.Find("Camera").transform.position.ToString());
     }
 
     [Fact]
